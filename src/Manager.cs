@@ -1,0 +1,75 @@
+using UnityEngine;
+using System;
+using System.Linq;
+
+public class Manager : MonoBehaviour {
+
+
+	private GameObject[] array = new GameObject[2];
+	private float degrees;
+	private float e = 1;
+
+	ContactPoint collis;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if (!isNullorEmpty (array)) {
+			if (array[1].gameObject.tag == "Sphere") {
+				degrees = getDegrees (getLineofActionCircles (array));
+			} else if (array[1].gameObject.tag == "Box") {
+				degrees = getDegrees (getLineofActionSquares (array));
+			}
+
+			Vector2[] postspeed = Collisionspeed.getPostspeed(array[0].gameObject.GetComponent<Movement>().speedofobject, 
+			                                             array[1].gameObject.GetComponent<Movementotherobjects>().speedofobject, 
+			                                             array[0].gameObject.GetComponent<Movement>().massofobject, 
+			                                             array[1].gameObject.GetComponent<Movementotherobjects>().massofobject,
+			                                             e, degrees);
+			array[0].gameObject.GetComponent<Movement>().speedofobject = postspeed[0];
+			array[1].gameObject.GetComponent<Movementotherobjects>().speedofobject = postspeed[1];
+			Array.Clear (array, 0, array.Length);
+		}
+	}
+
+	public GameObject[] setArray {
+		set {
+			array = value;
+		}
+	}
+
+	public ContactPoint setContactPoint {
+		set {
+			collis = value;
+		}
+	}
+
+	private bool isNullorEmpty (GameObject[] arry) {
+		if (arry == null || arry.Length == 0) {
+			return true;
+		}
+
+		return arry.All (item => item == null );
+	}
+
+	private Vector3 getLineofActionCircles (GameObject[] arry) {
+		return arry [1].gameObject.transform.position - arry [0].gameObject.transform.position;
+	}
+
+	private Vector3 getLineofActionSquares (GameObject[] arry) {
+		Vector3 line = collis.point - arry [0].gameObject.transform.position;
+		Debug.Log (line.x + " " + line.y);
+		return line;
+	}
+
+	private float getDegrees(Vector3 line) {
+		float angle = Mathf.Rad2Deg * Mathf.Atan2 (line.y, line.x);
+		angle = (angle > 0) ? angle : (360 + angle);
+		
+		return angle;
+	}
+}
