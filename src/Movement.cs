@@ -8,6 +8,7 @@ public class Movement : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
+		position = this.gameObject.transform.position;
 		Body mybody = new Body ();
 		mass = mybody.getMass ();
 		speed = mybody.getSpeed ();

@@ -20,7 +20,7 @@ public class GameTests {
 
 	[Fact]
 	public void BallTakesMassAndSpeedFromBodyAndMoves () {
-		Movement ball = Make<Movement> ("Ball", null, 0, 0);
+		Movement ball = Make<Movement> ("Ball", null, 1, 2);
 		Vector2 speed = ball.speedofobject;
 		Assert.InRange (ball.massofobject, 1, 9);
 		Assert.InRange (speed.x, -10, 9);
@@ -29,7 +29,7 @@ public class GameTests {
 		Time.deltaTime = 0.5f;
 		ball.gameObject.SendMessage ("Update");
 		ball.gameObject.SendMessage ("Update");
-		Near (speed.x, speed.y, ball.gameObject.transform.position);
+		Near (1 + speed.x, 2 + speed.y, ball.gameObject.transform.position);
 	}
 
 	static void PaddleMovesWithKeys<T> (KeyCode left, KeyCode right) where T : Movementotherobjects, new() {
