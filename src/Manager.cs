@@ -9,7 +9,7 @@ public class Manager : MonoBehaviour {
 	private float degrees;
 	private float e = 1;
 
-	ContactPoint collis;
+	ContactPoint contact;
 
 	// Use this for initialization
 	void Start () {
@@ -44,24 +44,24 @@ public class Manager : MonoBehaviour {
 
 	public ContactPoint setContactPoint {
 		set {
-			collis = value;
+			contact = value;
 		}
 	}
 
-	private bool isNullorEmpty (GameObject[] arry) {
-		if (arry == null || arry.Length == 0) {
+	private bool isNullorEmpty (GameObject[] objects) {
+		if (objects == null || objects.Length == 0) {
 			return true;
 		}
 
-		return arry.All (item => item == null );
+		return objects.All (item => item == null );
 	}
 
-	private Vector3 getLineofActionCircles (GameObject[] arry) {
-		return arry [1].gameObject.transform.position - arry [0].gameObject.transform.position;
+	private Vector3 getLineofActionCircles (GameObject[] objects) {
+		return objects [1].gameObject.transform.position - objects [0].gameObject.transform.position;
 	}
 
-	private Vector3 getLineofActionSquares (GameObject[] arry) {
-		Vector3 line = collis.point - arry [0].gameObject.transform.position;
+	private Vector3 getLineofActionSquares (GameObject[] objects) {
+		Vector3 line = contact.point - objects [0].gameObject.transform.position;
 		Debug.Log (line.x + " " + line.y);
 		return line;
 	}

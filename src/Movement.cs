@@ -21,11 +21,11 @@ public class Movement : MonoBehaviour {
 	}
 
 	void OnCollisionEnter(Collision other) {
-		GameObject.Find ("Manager").GetComponent<Manager> ().setArray = returnG (this.gameObject, other.gameObject);
+		GameObject.Find ("Manager").GetComponent<Manager> ().setArray = returnGameObjects (this.gameObject, other.gameObject);
 		GameObject.Find ("Manager").GetComponent<Manager> ().setContactPoint = other.contacts [0];
 	}
 
-	public GameObject[] returnG (GameObject one, GameObject two) {
+	public GameObject[] returnGameObjects (GameObject one, GameObject two) {
 		GameObject[] array = new GameObject[2];
 		array [0] = one;
 		array [1] = two;
