@@ -19,19 +19,19 @@ public class Manager : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if (!isNullorEmpty (array)) {
-			if (array[1].gameObject.tag == "Sphere") {
+			if (array[1].tag == "Sphere") {
 				degrees = getDegrees (getLineofActionCircles (array));
-			} else if (array[1].gameObject.tag == "Box") {
+			} else if (array[1].tag == "Box") {
 				degrees = getDegrees (getLineofActionSquares (array));
 			}
 
-			Vector2[] postspeed = Collisionspeed.getPostspeed(array[0].gameObject.GetComponent<Movement>().speedofobject, 
-			                                             array[1].gameObject.GetComponent<Movementotherobjects>().speedofobject, 
-			                                             array[0].gameObject.GetComponent<Movement>().massofobject, 
-			                                             array[1].gameObject.GetComponent<Movementotherobjects>().massofobject,
+			Vector2[] postspeed = Collisionspeed.getPostspeed(array[0].GetComponent<Movement>().speedofobject, 
+			                                             array[1].GetComponent<Movementotherobjects>().speedofobject, 
+			                                             array[0].GetComponent<Movement>().massofobject, 
+			                                             array[1].GetComponent<Movementotherobjects>().massofobject,
 			                                             e, degrees);
-			array[0].gameObject.GetComponent<Movement>().speedofobject = postspeed[0];
-			array[1].gameObject.GetComponent<Movementotherobjects>().speedofobject = postspeed[1];
+			array[0].GetComponent<Movement>().speedofobject = postspeed[0];
+			array[1].GetComponent<Movementotherobjects>().speedofobject = postspeed[1];
 			Array.Clear (array, 0, array.Length);
 		}
 	}
@@ -57,11 +57,11 @@ public class Manager : MonoBehaviour {
 	}
 
 	private Vector3 getLineofActionCircles (GameObject[] objects) {
-		return objects [1].gameObject.transform.position - objects [0].gameObject.transform.position;
+		return objects [1].transform.position - objects [0].transform.position;
 	}
 
 	private Vector3 getLineofActionSquares (GameObject[] objects) {
-		Vector3 line = contact.point - objects [0].gameObject.transform.position;
+		Vector3 line = contact.point - objects [0].transform.position;
 		Debug.Log (line.x + " " + line.y);
 		return line;
 	}
